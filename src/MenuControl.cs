@@ -115,7 +115,7 @@ public class MenuControl : MonoBehaviour {
 			case("restart") :
 				guiTexture.color = Color.white;
 				// Reloads the current level by name, the same as lvl_restart.
-				tik.Instance.loadLevel(tik.Instance.curLevel.ToString());
+				tik.Instance.loadLevel(tik.Instance.curLevel);
 				break;
 			// Swaps cameras and screens inside the current scene without loading one; all four
 			// fields must be assigned or this throws.
@@ -131,7 +131,7 @@ public class MenuControl : MonoBehaviour {
 					(int.Parse(tik.Instance.curLevel) + 1).ToString());
 				break;
 			case("lvl_restart") :
-				tik.Instance.loadLevel(tik.Instance.curLevel.ToString());
+				tik.Instance.loadLevel(tik.Instance.curLevel);
 				break;
 			case("close_preclose") :
 				tik.Instance.preCloseResume();
